@@ -1,0 +1,52 @@
+namespace AnimationOrTween
+{
+		public enum Direction
+		{
+				/// <summary>
+				/// Values are signed so Reverse and Forward can be used as opposite play
+				/// directions, with 0 for toggle.
+				/// </summary>
+				Reverse = -1,
+				Toggle = 0,
+				Forward = 1,
+		}
+
+		public enum DisableCondition
+		{
+				/// <summary>
+				/// Mirrors Direction: negative means after the reverse play, positive after the
+				/// forward play.
+				/// </summary>
+				DisableAfterReverse = -1,
+				DoNotDisable = 0,
+				DisableAfterForward = 1,
+		}
+
+		public enum EnableCondition
+		{
+				DoNothing = 0,
+				EnableThenPlay = 1,
+				IgnoreDisabledState = 2,
+		}
+
+		public enum Trigger
+		{
+				/// <summary>
+				/// OnClick has value 0.
+				/// </summary>
+				OnClick = 0,
+				OnHover = 1,
+				OnPress = 2,
+				OnHoverTrue = 3,
+				OnHoverFalse = 4,
+				OnPressTrue = 5,
+				OnPressFalse = 6,
+				OnActivate = 7,
+				OnActivateTrue = 8,
+				OnActivateFalse = 9,
+				OnDoubleClick = 10,
+				OnSelect = 11,
+				OnSelectTrue = 12,
+				OnSelectFalse = 13,
+		}
+}

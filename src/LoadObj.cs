@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+public class LoadObj : MonoBehaviour {
+	public Transform[] objs;
+
+	private float num;
+
+	public UITexture mytex;
+
+
+	void Awake () {
+		// Divisor for progress; with three objs the steps are 0, 0.5, 1. A single obj makes this
+		// zero, giving NaN.
+		num = objs.Length - 1f;
+	}
+	
+	void Start()
+	{
+		StartCoroutine (resetsence ());
+	}
+
+	void Update () {
+	
+	}
+
+	private void testads()
+	{
+		
+	}
+
+	IEnumerator resetsence()
+	{
+	
+	
+		for (int i = 0; i < objs.Length; i++) {
+			UIEvent.m_UIevent._LoadingProgress.value = i / num;
+			mytex.color = Color.Lerp (Color.black, Color.white, i / num);
+			// Yielding the new instance waits one frame per piece so the progress bar can redraw.
+			yield return Instantiate (objs [i]);
+		}
+	
+		UseAndroidMethod.DisPlayBannerWithPosition(80,1);
+
+		useAdscontrol.SwitchH5AndGPfullscreen();
+		// Setup is entered only after every piece is spawned and ads are requested.
+		GameState.m_currentState = GameState._currentState.Setup;
+	}
+}
