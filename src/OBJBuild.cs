@@ -17,7 +17,7 @@ public class OBJBuild : MonoBehaviour
 
 
     [HideInInspector]
-    public Transform[] road500M = new Transform[2];
+    public Transform[] road500M = new Transform[5];
 
     private bool isRoadsetting = false;
     private float dealytime;

@@ -32,8 +32,6 @@ public class httptest : MonoBehaviour {
 
     IEnumerator ConnectSever()
     {
-        myurl = "http://203.0.113.10:8080/GameCenter/checkVersion?gameId=10101&channelName=default";
-
         mywww = new WWW(myurl);
         while (!mywww.isDone)
         {
@@ -67,6 +65,6 @@ public class httptest : MonoBehaviour {
 
     public void SwitchVesion()
     {
-
+        StartCoroutine(DownDATe());
     }
 }
