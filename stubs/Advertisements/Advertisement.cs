@@ -28,7 +28,7 @@ namespace UnityEngine.Advertisements
             Console.WriteLine("an ad plays to its end");
             isShowing = false;
             hidden = complete = true;
-            if (options != null && options.resultCallback != null) options.resultCallback(ShowResult.Finished);
+            options.resultCallback(ShowResult.Finished);
         }
 
         public static bool IsHide() { return hidden; }

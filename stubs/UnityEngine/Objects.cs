@@ -229,7 +229,7 @@ namespace UnityEngine
             set { localPosition = _parent is null ? value : value - _parent.position; }
         }
 
-        public void Rotate(Vector3 eulerAngles, Space relativeTo) { rotation = rotation * Quaternion.Euler(eulerAngles); }
+        public void Rotate(Vector3 eulerAngles, Space relativeTo) { rotation = rotation * Quaternion.Euler(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
         public void Translate(Vector3 translation, Space relativeTo) { position = position + rotation * translation; }
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
     }

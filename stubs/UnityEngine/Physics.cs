@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Impulse, VelocityChange, Acceleration }
+    public enum ForceMode { VelocityChange }
 
     [Flags]
     public enum RigidbodyConstraints
@@ -11,7 +11,6 @@ namespace UnityEngine
         None = 0,
         FreezePositionX = 2,
         FreezePositionY = 4,
-        FreezePositionZ = 8,
         FreezeRotation = 112,
     }
 
@@ -45,7 +44,7 @@ namespace UnityEngine
     /// <summary>An axis-aligned box of the given size, centred on the object's position.</summary>
     public class BoxCollider : Collider
     {
-        public Vector3 size = Vector3.one;
+        public Vector3 size = new Vector3(1, 1, 1);
     }
 
     public class Collision
