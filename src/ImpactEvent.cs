@@ -27,7 +27,7 @@ public class ImpactEvent : MonoBehaviour
     void FixedUpdate()
     {
         // This starts a new coroutine on every physics step while Dead or GameRestart. Only the
-        // first one after a crash acts, because Addforce clears Isimpact after its first yield and
+        // first one after a crash acts, because Addforce clears Isimpact before its first yield and
         // later calls see false.
         if(GameState.m_currentState == GameState._currentState.Dead
             ||GameState.m_currentState== GameState._currentState.GameRestart)
@@ -53,18 +53,21 @@ public class ImpactEvent : MonoBehaviour
                 // The upward velocity change is applied 3 units behind the car's origin, so the
                 // car tips as it rises. A small hit uses 5 and a big hit uses 20.
                 UIEvent.m_UIevent._TargetCar.rigidbody.AddForceAtPosition(Vector3.up * 5f, UIEvent.m_UIevent._TargetCar.position + UIEvent.m_UIevent._TargetCar.TransformDirection(Vector3.forward * -3), ForceMode.VelocityChange);
-                yield return 1;
                 UIEvent.m_UIevent._TargetCar.GetComponent<ImpactEvent>().Isimpact = false;
+                yield return 1;
             }
             else
             {
                 UIEvent.m_UIevent._TargetCar.rigidbody.velocity = new Vector3(0, 0, 0);
                 UIEvent.m_UIevent._TargetCar.rigidbody.useGravity = true;
                 UIEvent.m_UIevent._TargetCar.rigidbody.AddForceAtPosition(Vector3.up * 20f, UIEvent.m_UIevent._TargetCar.position + UIEvent.m_UIevent._TargetCar.TransformDirection(Vector3.forward * -3), ForceMode.VelocityChange);
-                yield return UIEvent.m_UIevent._TargetCar.position.y >= 5f;
-                // Pushes the car back down (-8) and forward (5) after the launch.
-                UIEvent.m_UIevent._TargetCar.rigidbody.AddForce(Vector3.up * -8f + Vector3.forward * 5f, ForceMode.VelocityChange);
                 UIEvent.m_UIevent._TargetCar.GetComponent<ImpactEvent>().Isimpact = false;
+                while (UIEvent.m_UIevent._TargetCar.position.y < 5f)
+                {
+                    yield return 1;
+                }
+                // Pushes the car back down (-8) and forward (5) once it has risen to 5.
+                UIEvent.m_UIevent._TargetCar.rigidbody.AddForce(Vector3.up * -8f + Vector3.forward * 5f, ForceMode.VelocityChange);
             }
             yield return new WaitForSeconds(2);
             // Lives were already decremented in Triggervent, so 0 here means that crash used the

@@ -73,6 +73,7 @@ public class testGold : MonoBehaviour {
 								// car; gold is recorded after the destroy is requested.
 								if (gameObject.transform.position.z < player.position.z + 3f) {
 										DestroyObject (gameObject);
+										isMove = false;
 										JoyEvent.m_joyevent.Recordgold ();
 								}
 						}

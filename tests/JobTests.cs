@@ -194,6 +194,9 @@ public class JobTests
         JoyEvent.isadd = true;
         hud.showMagnet();
         Host.Until(Dead);
+        // A physics step before the throw resumes must not start a second throw.
+        car.gameObject.SendMessage("FixedUpdate");
+        Assert.False(car.GetComponent<ImpactEvent>().Isimpact);
         float crashZ = car.GetComponent<ImpactEvent>()._impactpos.z;
         Assert.Equal(2, control._CarLife);
         Assert.Equal(new[] { true, true, false }, hud.lifeIcons.Select(icon => icon.activeSelf));

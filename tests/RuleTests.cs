@@ -16,8 +16,9 @@ public class RuleTests
         Host.Until(() => GameState.m_currentState == GameState._currentState.Dead);
         Host.Frames(1);
         Assert.False(car.GetComponent<ImpactEvent>().isbig);
-        Assert.InRange(car.rigidbody.velocity.y, 11.7, 11.9);
-        Assert.Equal(5, car.rigidbody.velocity.z);
+        Assert.InRange(car.rigidbody.velocity.y, 19.7, 19.9);
+        Assert.InRange(Host.Until(() => car.rigidbody.velocity.z == 5), 12, 14);
+        Assert.True(car.position.y >= 5);
         Host.AI(0, car.position.z);
         Host.Frames(5);
         Assert.Equal(2, Host.Car._CarLife);
