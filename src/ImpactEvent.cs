@@ -19,7 +19,7 @@ public class ImpactEvent : MonoBehaviour
     public bool isbig = true;
 
     static int a = 0;
-    public static bool isppp = false;
+    public static bool isCrashing = false;
     private void Awake()
     {
         m_impactevent = this;
@@ -41,11 +41,11 @@ public class ImpactEvent : MonoBehaviour
             }
         }
     }
-    IEnumerator Addforce(bool isis)
+    IEnumerator Addforce(bool isImpact)
     {
-        if (isis)
+        if (isImpact)
         {
-            ImpactEvent.isppp = true;
+            ImpactEvent.isCrashing = true;
             if (isbig)
             {
                 UIEvent.m_UIevent._TargetCar.rigidbody.velocity = new Vector3(0, 0, 0);
@@ -97,10 +97,10 @@ public class ImpactEvent : MonoBehaviour
                 // is switched back on.
                 yield return 1;
                 UIEvent.m_UIevent._TargetCar.GetComponent<Rigidbody>().isKinematic = false;
-                // Control and isppp stay locked for 1.1 s after physics resumes.
+                // Control and isCrashing stay locked for 1.1 s after physics resumes.
                 yield return new WaitForSeconds(1.1f);
                 UIEvent.m_UIevent._TargetCar.GetComponent<CarControl>()._IsControllable = true;
-                ImpactEvent.isppp = false;
+                ImpactEvent.isCrashing = false;
             }
             else
             {
@@ -118,7 +118,7 @@ public class ImpactEvent : MonoBehaviour
         }
     }
 
-    public void Triggervent(bool _bigorsmall)
+    public void Triggervent(bool isBig)
     {
 
         // Only acts in GameStart and switches straight to Dead, so further hits during the same
@@ -143,7 +143,7 @@ public class ImpactEvent : MonoBehaviour
             soundControl.getInstance().closedCarSpeedUpSound();
             soundControl.getInstance().closedCarWaitSound();
             soundControl.getInstance().playCarHurtSound();
-            UIEvent.m_UIevent._TargetCar.GetComponent<ImpactEvent>().isbig = _bigorsmall;
+            UIEvent.m_UIevent._TargetCar.GetComponent<ImpactEvent>().isbig = isBig;
             // The stored position is used both for the 30-unit slide limit and for the respawn z.
             UIEvent.m_UIevent._TargetCar.GetComponent<ImpactEvent>()._impactpos = UIEvent.m_UIevent._TargetCar.transform.position;
             // Set last; FixedUpdate starts the throw once this is true and the state is Dead.

@@ -144,16 +144,16 @@ public class JoyEvent : MonoBehaviour {
 
 	public void DestroyAnything()
 	{
-		GameObject[] oa = GameObject.FindGameObjectsWithTag("goldroot");
-		for(int i = 0;i<oa.Length;i++)
+		GameObject[] goldRoots = GameObject.FindGameObjectsWithTag("goldroot");
+		for(int i = 0;i<goldRoots.Length;i++)
 		{
-			Destroy(oa[i]);
+			Destroy(goldRoots[i]);
 		}
 
-		GameObject[] oa2 = GameObject.FindGameObjectsWithTag("citie");
-		for(int y = 0;y<oa2.Length;y++)
+		GameObject[] magnets = GameObject.FindGameObjectsWithTag("citie");
+		for(int y = 0;y<magnets.Length;y++)
 		{
-			Destroy(oa2[y]);
+			Destroy(magnets[y]);
 		}
 
 		UIHUD._UIHUD.hideMagNet();

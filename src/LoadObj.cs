@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class LoadObj : MonoBehaviour {
 	public Transform[] objs;
 
-	private float num;
+	private float lastIndex;
 
 	public UITexture mytex;
 
@@ -13,7 +13,7 @@ public class LoadObj : MonoBehaviour {
 	void Awake () {
 		// Divisor for progress; with three objs the steps are 0, 0.5, 1. A single obj makes this
 		// zero, giving NaN.
-		num = objs.Length - 1f;
+		lastIndex = objs.Length - 1f;
 	}
 	
 	void Start()
@@ -35,8 +35,8 @@ public class LoadObj : MonoBehaviour {
 	
 	
 		for (int i = 0; i < objs.Length; i++) {
-			UIEvent.m_UIevent._LoadingProgress.value = i / num;
-			mytex.color = Color.Lerp (Color.black, Color.white, i / num);
+			UIEvent.m_UIevent._LoadingProgress.value = i / lastIndex;
+			mytex.color = Color.Lerp (Color.black, Color.white, i / lastIndex);
 			// Yielding the new instance waits one frame per piece so the progress bar can redraw.
 			yield return Instantiate (objs [i]);
 		}

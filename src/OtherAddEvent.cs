@@ -5,7 +5,7 @@ public class OtherAddEvent : MonoBehaviour
     public static OtherAddEvent m_otheraddevnet = null;
     public GameObject[] _gameobjs;
 
-    Vector3 poss;
+    Vector3 speedUpPosition;
     public static bool IsADSspeedup = false;
     void Awake()
     {
@@ -53,7 +53,7 @@ public class OtherAddEvent : MonoBehaviour
         // runs 5x faster.
         UIEvent.m_UIevent._TargetCar.rigidbody.mass = 10000;
         UIEvent.m_UIevent._TargetCar.rigidbody.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePositionY;
-        poss = UIEvent.m_UIevent._TargetCar.position;
+        speedUpPosition = UIEvent.m_UIevent._TargetCar.position;
         Time.timeScale = 5;
         IsADSspeedup = true;
         _gameobjs[1].GetComponent<UILabel>().alpha = 1f;

@@ -16,11 +16,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -32,7 +32,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {
@@ -52,11 +52,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -67,7 +67,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {
@@ -87,11 +87,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -102,7 +102,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {
@@ -122,11 +122,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -143,7 +143,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {
@@ -163,11 +163,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -184,7 +184,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {
@@ -204,11 +204,11 @@ public class UnityAdsEvent : MonoBehaviour {
             if (Advertisement.isReady() && Advertisement.isInitialized)
             {
                 Debug.Log("unity ads is ready show,please waiiting......");
-                ShowOptions show = new ShowOptions();
-                show.pause = true;
-                show.resultCallback = delegate(ShowResult rr)
+                ShowOptions options = new ShowOptions();
+                options.pause = true;
+                options.resultCallback = delegate(ShowResult result)
                 {
-                    switch (rr)
+                    switch (result)
                     {
                         case ShowResult.Failed:
                             break;
@@ -224,7 +224,7 @@ public class UnityAdsEvent : MonoBehaviour {
                             break;
                     }
                 };
-                Advertisement.Show(null, show);
+                Advertisement.Show(null, options);
             }
             else
             {

@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class useAdscontrol : MonoBehaviour
 {
-		static int num = 0;
+		static int repairCount = 0;
 
 		public static  void SwitchH5AndUniAds ()
 		{
 				// Even counts show the Unity Ads repair ad, odd counts open the texture ad; the
 				// counter starts at zero, so the Unity ad comes first.
-				if (num % 2 == 0) {
+				if (repairCount % 2 == 0) {
 						UnityAdsEvent.AdsShowRepair ();
 				} else {
 						TextureADEvent._TextrueADevnet.OpenRoot ();
 				}
-				num++;
+				repairCount++;
 		}
 
-		static int num1;
+		static int fullscreenCount;
 
 		/// <summary>
 		/// Same alternation as above with its own counter, so the two switches do not affect each
@@ -24,11 +24,11 @@ public class useAdscontrol : MonoBehaviour
 		/// </summary>
 		public static  void SwitchH5AndGPfullscreen ()
 		{
-				if (num1 % 2 == 0) {
+				if (fullscreenCount % 2 == 0) {
 						UseAndroidMethod.DisplayInterstitial ();
 				} else {
 						TextureADEvent._TextrueADevnet.OpenRoot ();
 				}
-				num1++;
+				fullscreenCount++;
 		}
 }
