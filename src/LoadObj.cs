@@ -41,7 +41,7 @@ public class LoadObj : MonoBehaviour {
 			yield return Instantiate (objs [i]);
 		}
 	
-		UseAndroidMethod.DisPlayBannerWithPosition(80,1);
+		UseAndroidMethod.DisPlayBannerWithPosition(UseAndroidMethod.BOTTOM,UseAndroidMethod.CENTER_HORIZONTAL);
 
 		useAdscontrol.SwitchH5AndGPfullscreen();
 		// Setup is entered only after every piece is spawned and ads are requested.

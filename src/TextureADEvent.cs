@@ -75,31 +75,26 @@ public class TextureADEvent : MonoBehaviour
     }
     public void OpenTRaintycoon()
     {
-        string adjr = "http://app.games.example/game/promo/RailMaze/index.html?source=promo";
-        Application.OpenURL(adjr);
+        Application.OpenURL("http://app.games.example/game/promo/RailMaze/index.html?source=promo");
     }
 
     public void OpenAirAttact()
     {
-        string str = "http://app.games.example/game/promo/Airattack/index.html?source=promo";
-        Application.OpenURL(str);
+        Application.OpenURL("http://app.games.example/game/promo/Airattack/index.html?source=promo");
     }
 
     public void OpenMiniGolf()
     {
-        string str = "http://app.games.example/game/promo/MiniPutt-GemForest/index.html?source=promo";
-        Application.OpenURL(str);
+        Application.OpenURL("http://app.games.example/game/promo/MiniPutt-GemForest/index.html?source=promo");
     }
 
     public void OpenPopoDing()
     {
-        string str = "http://app.games.example/game/promo/hlppl/index.html?source=promo";
-        Application.OpenURL(str);
+        Application.OpenURL("http://app.games.example/game/promo/hlppl/index.html?source=promo");
     }
     public void OpenCandySea()
     {
-        string str = "http://app.games.example/game/promo/Candyland3/index.html?source=promo";
-        Application.OpenURL(str);
+        Application.OpenURL("http://app.games.example/game/promo/Candyland3/index.html?source=promo");
     }
 
 }

@@ -5,8 +5,7 @@ public class UnityAdsEvent : MonoBehaviour {
 
     public static void AdsInit()
     {
-        string id = "YOUR_UNITY_ADS_GAME_ID";
-        Advertisement.Initialize(id, false);
+        Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
     }
 
     public static void AdsShow()

@@ -17,7 +17,7 @@ public class goldsMove : MonoBehaviour {
 	{
 		if(other.collider.tag == "gold")
 		{
-			other.collider.gameObject.GetComponent<testGold>().isMove = JoyEvent.isadd == true ?true : false;
+			other.collider.gameObject.GetComponent<testGold>().isMove = JoyEvent.isadd;
 		}
 	}
 }

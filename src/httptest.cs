@@ -44,7 +44,6 @@ public class httptest : MonoBehaviour {
         }
         else
         {
-            byte[] mybyte = new byte[1024];
             mystring = mywww.text.Split('"','"');//切割字符串
             txt.text ="("+ mystring[11]+")";//显示版本号
         }
