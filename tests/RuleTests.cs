@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules and branches that the jobs rest on, where they can break on their own.</summary>
+/// <summary>The rules and branches that the game's features rest on, where they can break on their own.</summary>
 public class RuleTests
 {
     static Transform car { get { return UIEvent.m_UIevent._TargetCar; } }

@@ -5,8 +5,8 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test a job, through the game's scripts as the example's scenes join them.</summary>
-public class JobTests
+/// <summary>One short test for each thing the game does, through its scripts as the example's scenes join them.</summary>
+public class FeatureTests
 {
     static UIHUD hud { get { return UIHUD._UIHUD; } }
     static Transform car { get { return UIEvent.m_UIevent._TargetCar; } }
