@@ -50,7 +50,7 @@ public class httptest : MonoBehaviour {
     }
 
     //下载方法
-    IEnumerator DownDATe()
+    IEnumerator DownloadApk()
     {
      WWW newwww = new WWW(mystring[19]);//获取apk地址
           while (!newwww.isDone)
@@ -64,6 +64,6 @@ public class httptest : MonoBehaviour {
 
     public void SwitchVesion()
     {
-        StartCoroutine(DownDATe());
+        StartCoroutine(DownloadApk());
     }
 }
