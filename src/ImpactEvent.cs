@@ -97,7 +97,7 @@ public class ImpactEvent : MonoBehaviour
                 // is switched back on.
                 yield return 1;
                 UIEvent.m_UIevent._TargetCar.GetComponent<Rigidbody>().isKinematic = false;
-                // Control and isCrashing stay locked for 1.1 s after physics resumes.
+                // Control stays locked, and isCrashing set, for 1.1 s after physics resumes.
                 yield return new WaitForSeconds(1.1f);
                 UIEvent.m_UIevent._TargetCar.GetComponent<CarControl>()._IsControllable = true;
                 ImpactEvent.isCrashing = false;
